@@ -96,9 +96,10 @@ namespace EasyHash.Menu
 			SolidBrush white					= new SolidBrush(Color.White);
 			// The separator starts at x 32, clear of the image margin.
 			Rectangle rectLine					= new Rectangle(32, 3, e.Item.Width - 32, 1);
+			Rectangle rectWhite					= new Rectangle(32, 4, e.Item.Width - 32, 1);
 
 			e.Graphics.FillRectangle(line, rectLine);
-			e.Graphics.FillRectangle(white, rectLine);
+			e.Graphics.FillRectangle(white, rectWhite);
 		}
 
 		protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)
