@@ -65,6 +65,7 @@ namespace EasyHash.Menu
 				// A 20x20 box at (3,1) with an 18x18 inner fill leaves a one-pixel frame. The
 				// image at (5,3) sits one pixel inside the fill. The selected and unselected cases
 				// differ only in frame colour.
+				// Mono passes no image here and draws the item's own image itself.
 				Rectangle rOuter					= new Rectangle(3, 1, 20, 20);
 				Rectangle rInner					= new Rectangle(4, 2, 18, 18);
 				SolidBrush brOuter					= new SolidBrush(clsColor.clrToolstripBtn_Border);
@@ -72,7 +73,8 @@ namespace EasyHash.Menu
 
 				e.Graphics.FillRectangle(brOuter, rOuter);
 				e.Graphics.FillRectangle(brInner, rInner);
-				e.Graphics.DrawImage(e.Image, new Point(5, 3));
+				if (e.Image != null)
+					e.Graphics.DrawImage(e.Image, new Point(5, 3));
 			}
 			else
 			{
@@ -83,7 +85,8 @@ namespace EasyHash.Menu
 
 				e.Graphics.FillRectangle(brOuter, rOuter);
 				e.Graphics.FillRectangle(brInner, rInner);
-				e.Graphics.DrawImage(e.Image, new Point(5, 3));
+				if (e.Image != null)
+					e.Graphics.DrawImage(e.Image, new Point(5, 3));
 			}
 
 		}
