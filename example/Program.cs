@@ -37,7 +37,6 @@ namespace Example
 			foreach (ToolStripMenuItem item in new ToolStripMenuItem[] { m_menuToolbar, m_contextToolbar })
 			{
 				item.CheckOnClick			= true;
-				item.Checked				= true;
 				item.Click					+= new EventHandler(this.Toolbar_Click);
 			}
 			menuFile.DropDownItems.AddRange(new ToolStripItem[] { m_menuToolbar, new ToolStripSeparator(), new ToolStripMenuItem("Exit", Nuvola_16._16_exit, this.Exit_Click) });
