@@ -43,10 +43,10 @@ namespace EasyHash.Tests
 		}
 
 		[Fact]
-		public void KeysWithoutNameAreSkippedAndWithoutValueReadEmpty()
+		public void ChildrenWithoutNameAreSkippedAndKeysWithoutValueReadEmpty()
 		{
 			PrivateXmlConfig config	= new PrivateXmlConfig();
-			string strFile			= TempFile("<Configuration><Key Value=\"lost\"/><Key Name=\"Empty\"/><Key Name=\"B\" Value=\"2\"/></Configuration>");
+			string strFile			= TempFile("<Configuration><!-- note --><?pi x?><Key Value=\"lost\"/><Key Name=\"Empty\"/><Key Name=\"B\" Value=\"2\"/></Configuration>");
 
 			Assert.Equal(0u, config.LoadFromFile(strFile));
 			Assert.Equal("", config.GetValue("Empty"));

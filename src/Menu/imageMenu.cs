@@ -26,6 +26,7 @@ namespace EasyHash.Menu
 
 			LinearGradientBrush gradientBrush = new LinearGradientBrush(e.AffectedBounds, clsColor.clrHorBG_GrayBlue, clsColor.clrHorBG_White, LinearGradientMode.Horizontal);
 			e.Graphics.FillRectangle(gradientBrush, e.AffectedBounds);
+			gradientBrush.Dispose();
 		}
 		protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
 		{
@@ -54,6 +55,12 @@ namespace EasyHash.Menu
 			e.Graphics.FillRectangle(white, rectWhite);
 
 			e.Graphics.DrawRectangle (pMenuBorder, rectBorder);
+
+			gradientBrush.Dispose();
+			line.Dispose();
+			white.Dispose();
+			brushSubmenuBG.Dispose();
+			pMenuBorder.Dispose();
 		}
 
 		protected override void OnRenderItemCheck(ToolStripItemImageRenderEventArgs e)
@@ -75,6 +82,8 @@ namespace EasyHash.Menu
 				e.Graphics.FillRectangle(brInner, rInner);
 				if (e.Image != null)
 					e.Graphics.DrawImage(e.Image, new Point(5, 3));
+				brOuter.Dispose();
+				brInner.Dispose();
 			}
 			else
 			{
@@ -87,6 +96,8 @@ namespace EasyHash.Menu
 				e.Graphics.FillRectangle(brInner, rInner);
 				if (e.Image != null)
 					e.Graphics.DrawImage(e.Image, new Point(5, 3));
+				brOuter.Dispose();
+				brInner.Dispose();
 			}
 
 		}
@@ -103,6 +114,8 @@ namespace EasyHash.Menu
 
 			e.Graphics.FillRectangle(line, rectLine);
 			e.Graphics.FillRectangle(white, rectWhite);
+			line.Dispose();
+			white.Dispose();
 		}
 
 		protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)

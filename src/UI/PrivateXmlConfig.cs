@@ -63,8 +63,9 @@ namespace EasyHash.UI
 			while(i < Root.ChildNodes.Count)
 			{
 				//pick up the tag Name
-				oNode = Root.ChildNodes[i].Attributes.GetNamedItem("Name");
-				// A child without a Name attribute adds nothing to either list.
+				oNode = Root.ChildNodes[i].Attributes?.GetNamedItem("Name");
+				// A child without a Name attribute, or without attributes at all such as a
+				// comment, adds nothing to either list.
 				if(oNode==null) // no name, we can't insert the item
 				{
 					i++;
