@@ -42,7 +42,7 @@ namespace EasyHash.UI
 			{
 				oXmlDoc.Load(strFile);
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
 				return (0x001);
 			}
@@ -107,7 +107,7 @@ namespace EasyHash.UI
 				// A null encoding makes the writer use UTF-8.
 				textWriter	= new XmlTextWriter(strFile, null);
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
 				return (0x001);	// open failed
 			}
