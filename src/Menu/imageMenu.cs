@@ -140,13 +140,10 @@ namespace EasyHash.Menu
 
 					using (LinearGradientBrush benasRect = new LinearGradientBrush(rect, clsColor.clrSelectedBG_White, clsColor.clrSelectedBG_Header_Blue, LinearGradientMode.Vertical))
 					{
-						using(SolidBrush brBorder		= new SolidBrush(clsColor.clrCheckBG))
-						{
-							e.Graphics.FillRectangle(benasRect, rect);
-							clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 1, rect.Top - 1, rect.Width, rect.Height + 1, 4, clsColor.clrToolstripBtn_Border);
-							clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 2, rect.Top - 2, rect.Width + 2, rect.Height + 3, 4, Color.White);
-							e.Item.ForeColor = Color.Black;
-						}
+						e.Graphics.FillRectangle(benasRect, rect);
+						clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 1, rect.Top - 1, rect.Width, rect.Height + 1, 4, clsColor.clrToolstripBtn_Border);
+						clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 2, rect.Top - 2, rect.Width + 2, rect.Height + 3, 4, Color.White);
+						e.Item.ForeColor = Color.Black;
 					}
 				}
 				else if(e.Item.IsOnDropDown == true && e.Item.Selected == true)
@@ -156,12 +153,9 @@ namespace EasyHash.Menu
 
 					using (LinearGradientBrush benasRect = new LinearGradientBrush(rect, clsColor.clrSelectedBG_White, clsColor.clrSelectedBG_Blue, LinearGradientMode.Vertical))
 					{
-						using(SolidBrush brBorder		= new SolidBrush(clsColor.clrSelectedBG_Border))
-						{
-							e.Graphics.FillRectangle(benasRect, rect);
-							clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 1, rect.Top - 1, rect.Width, rect.Height + 1, 6, clsColor.clrSelectedBG_Border);
-							e.Item.ForeColor = Color.Black;
-						}
+						e.Graphics.FillRectangle(benasRect, rect);
+						clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 1, rect.Top - 1, rect.Width, rect.Height + 1, 6, clsColor.clrSelectedBG_Border);
+						e.Item.ForeColor = Color.Black;
 					}
 				}
 
@@ -173,13 +167,10 @@ namespace EasyHash.Menu
 
 					using (LinearGradientBrush benasRect = new LinearGradientBrush(rect, Color.White, clsColor.clrSelectedBG_Drop_Blue, LinearGradientMode.Vertical))
 					{
-						using(SolidBrush brBorder		= new SolidBrush(clsColor.clrSelectedBG_Drop_Border))
-						{
-							e.Graphics.FillRectangle(benasRect, rect);
-							clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 1, rect.Top - 1, rect.Width, rect.Height + 1, 4, clsColor.clrSelectedBG_Drop_Border);
-							clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 2, rect.Top - 2, rect.Width + 2, rect.Height + 3, 4, Color.White);
-							e.Item.ForeColor = Color.Black;
-						}
+						e.Graphics.FillRectangle(benasRect, rect);
+						clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 1, rect.Top - 1, rect.Width, rect.Height + 1, 4, clsColor.clrSelectedBG_Drop_Border);
+						clsColor.DrawRoundedRectangle(e.Graphics, rect.Left - 2, rect.Top - 2, rect.Width + 2, rect.Height + 3, 4, Color.White);
+						e.Item.ForeColor = Color.Black;
 					}
 				}
 			}
